@@ -61,13 +61,13 @@ namespace UnityEngine {
 			return (T)AddComponent(typeof(T));
 		}
 
-		Component AddComponent(Type type) {
-			foreach (RequireComponent required in type.GetCustomAttributes(typeof(RequireComponent), true)) {
+		public Component AddComponent(Type componentType) {
+			foreach (RequireComponent required in componentType.GetCustomAttributes(typeof(RequireComponent), true)) {
 				if (components.Find(required.type.IsInstanceOfType) == null) {
 					AddComponent(required.type);
 				}
 			}
-			Component component = (Component)Activator.CreateInstance(type);
+			Component component = (Component)Activator.CreateInstance(componentType);
 			component.gameObject = this;
 			components.Add(component);
 			return component;

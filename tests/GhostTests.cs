@@ -1,0 +1,73 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class GhostTests : Scene {
+
+	static double Distance(Vector3 a, Vector3 b) {
+		Vector3 d = a - b;
+		return Math.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
+	}
+
+	[Theory]
+	[InlineData(typeof(Move), 0.6f)]
+	[InlineData(typeof(Move2), 1.5f)]
+	public void MoveHeadsForItsTrackAndChasesAPlayerUntilItLeaves(Type script, float chaseRadius) {
+		SphereCollider sense = Body("Ghost", "Enemy", Vector3.zero);
+		dynamic move = sense.gameObject.AddComponent(script);
+		Transform track = new GameObject("Track").transform;
+		track.position = new Vector3(0, 0, 100);
+		move.track = track;
+		move.moveSpeed = 10f;
+		Run(1);
+		Assert.Equal(10, sense.transform.position.z, 3);
+
+		Engine.Trigger("OnTriggerEnter", sense, Body("Priest", "Untagged", new Vector3(30, 0, 10)));
+		Assert.Equal(0.5f, sense.radius);
+		SphereCollider hero = Body("Sir Truffle", "Player", new Vector3(30, 0, 10));
+		Engine.Trigger("OnTriggerEnter", sense, hero);
+		Assert.Equal(chaseRadius, sense.radius);
+		Run(1);
+		Assert.Equal(10, sense.transform.position.x, 3);
+		Assert.Equal(10, sense.transform.position.z, 3);
+
+		Engine.Trigger("OnTriggerExit", sense, hero);
+		Assert.Equal(1f, sense.radius);
+		Run(1);
+		Assert.Equal(Math.Sqrt(10 * 10 + 90 * 90) - 10, Distance(sense.transform.position, track.position), 3);
+	}
+
+	[Fact]
+	public void Move3KeepsToItsTrackWhenThePlayerEnters() {
+		SphereCollider sense = Body("Ghost", "Enemy", Vector3.zero);
+		Move3 move = sense.gameObject.AddComponent<Move3>();
+		move.track = new GameObject("Track").transform;
+		move.track.position = new Vector3(0, 0, 100);
+		Run(1);
+		Assert.Equal(50, sense.transform.position.z, 3);
+		Engine.Trigger("OnTriggerEnter", sense, Body("Sir Truffle", "Player", new Vector3(30, 0, 50)));
+		Run(0.5f);
+		Assert.Equal(0, sense.transform.position.x, 3);
+		Assert.Equal(75, sense.transform.position.z, 3);
+	}
+
+	[Theory]
+	[InlineData(typeof(Spawn), 10, -200, 199, -200, 199)]
+	[InlineData(typeof(Spawn3), 20, -279, -60, 50, 399)]
+	public void SpawnAddsOneGhostAfterThreeSecondsUntilItsCountIsReached(Type script, int full, int minX, int maxX, int minZ, int maxZ) {
+		new GameObject("Spawner").AddComponent(script);
+		for (int i = 1; i < full; i++) {
+			Body("Ghost", "Enemy", Vector3.zero);
+		}
+		Run(2.9f);
+		Assert.Equal(full - 1, GameObject.FindGameObjectsWithTag("Enemy").Length);
+		Run(0.2f);
+		Assert.Equal(full, GameObject.FindGameObjectsWithTag("Enemy").Length);
+		Vector3 spawned = GameObject.Find("Ghost(Clone)").transform.position;
+		Assert.InRange(spawned.x, minX, maxX);
+		Assert.InRange(spawned.z, minZ, maxZ);
+		Assert.Equal(-0.5f, spawned.y);
+		Run(4);
+		Assert.Equal(full, GameObject.FindGameObjectsWithTag("Enemy").Length);
+	}
+}

@@ -70,14 +70,14 @@ namespace UnityEngine {
 			if (!a.enabled || !b.enabled || !a.gameObject.live || !b.gameObject.live) {
 				return;
 			}
-			foreach (Component component in a.gameObject.components.ToArray()) {
+			Send(a.gameObject, message, b);
+			Send(b.gameObject, message, a);
+		}
+
+		static void Send(GameObject target, string message, Collider other) {
+			foreach (Component component in target.components.ToArray()) {
 				if (component is MonoBehaviour) {
-					Call(component, message, b);
-				}
-			}
-			foreach (Component component in b.gameObject.components.ToArray()) {
-				if (component is MonoBehaviour) {
-					Call(component, message, a);
+					Call(component, message, other);
 				}
 			}
 		}

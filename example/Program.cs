@@ -9,7 +9,7 @@ public class Program {
 	static void Main() {
 		GameObject hero = new GameObject("Sir Truffle");
 		hero.tag = "Player";
-		playerscript player = hero.AddComponent<playerscript>();
+		hero.AddComponent<playerscript>();
 		health heroHealth = hero.AddComponent<health>();
 		hero.AddComponent<Animation>();
 		hero.AddComponent<AudioSource>();

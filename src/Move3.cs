@@ -36,6 +36,7 @@ public class Move3 : MonoBehaviour {
 		
 		if (other.gameObject.name == "Sir Truffle"){
 			myCollider.radius = (0.3f);
+			EnemyState = state.CHASING;
 			player = other.gameObject;
 			
 		}
@@ -43,7 +44,7 @@ public class Move3 : MonoBehaviour {
 	
 	void OnTriggerExit(Collider other){
 		
-		if (other.gameObject.name == "Player"){
+		if (other.gameObject.name == "Sir Truffle"){
 			EnemyState = state.MOVING;
 			player = other.gameObject;
 			myCollider.radius = (0.3f);

@@ -10,9 +10,10 @@ public class GhostTests : Scene {
 	}
 
 	[Theory]
-	[InlineData(typeof(Move), 0.6f)]
-	[InlineData(typeof(Move2), 1.5f)]
-	public void MoveHeadsForItsTrackAndChasesAPlayerUntilItLeaves(Type script, float chaseRadius) {
+	[InlineData(typeof(Move), 0.6f, 1f)]
+	[InlineData(typeof(Move2), 1.5f, 1f)]
+	[InlineData(typeof(Move3), 0.3f, 0.3f)]
+	public void MoveHeadsForItsTrackAndChasesAPlayerUntilItLeaves(Type script, float chaseRadius, float exitRadius) {
 		SphereCollider sense = Body("Ghost", "Enemy", Vector3.zero);
 		dynamic move = sense.gameObject.AddComponent(script);
 		Transform track = new GameObject("Track").transform;
@@ -32,23 +33,9 @@ public class GhostTests : Scene {
 		Assert.Equal(10, sense.transform.position.z, 3);
 
 		Engine.Trigger("OnTriggerExit", sense, hero);
-		Assert.Equal(1f, sense.radius);
+		Assert.Equal(exitRadius, sense.radius);
 		Run(1);
 		Assert.Equal(Math.Sqrt(10 * 10 + 90 * 90) - 10, Distance(sense.transform.position, track.position), 3);
-	}
-
-	[Fact]
-	public void Move3KeepsToItsTrackWhenThePlayerEnters() {
-		SphereCollider sense = Body("Ghost", "Enemy", Vector3.zero);
-		Move3 move = sense.gameObject.AddComponent<Move3>();
-		move.track = new GameObject("Track").transform;
-		move.track.position = new Vector3(0, 0, 100);
-		Run(1);
-		Assert.Equal(50, sense.transform.position.z, 3);
-		Engine.Trigger("OnTriggerEnter", sense, Body("Sir Truffle", "Player", new Vector3(30, 0, 50)));
-		Run(0.5f);
-		Assert.Equal(0, sense.transform.position.x, 3);
-		Assert.Equal(75, sense.transform.position.z, 3);
 	}
 
 	[Theory]

@@ -29,9 +29,7 @@ public class Spawn : MonoBehaviour
 			spawnPoint.x = Random.Range(-200, 200);
 			spawnPoint.z = Random.Range(-200, 200);
 			spawnPoint.y = -0.5f;
-			// int overload excludes the max, so the last tagged enemy is never chosen as the
-			// template.
-			Instantiate(enemies[Random.Range(0,enemies.Length-1)],spawnPoint,rotation);
+			Instantiate(enemies[Random.Range(0,enemies.Length)],spawnPoint,rotation);
 			CancelInvoke();
 	}
 

@@ -30,8 +30,7 @@ public class Spawn3 : MonoBehaviour
 			spawnPoint.x = Random.Range(-60, -280);
 			spawnPoint.z = Random.Range(50, 400);
 			spawnPoint.y = -0.5f;
-			// Excludes the last element since the int max is exclusive.
-			Instantiate(enemies[Random.Range(0,enemies.Length-1)],spawnPoint,rotation);
+			Instantiate(enemies[Random.Range(0,enemies.Length)],spawnPoint,rotation);
 			CancelInvoke();
 	}
 

@@ -56,5 +56,18 @@ public class GhostTests : Scene {
 		Assert.Equal(-0.5f, spawned.y);
 		Run(4);
 		Assert.Equal(full, GameObject.FindGameObjectsWithTag("Enemy").Length);
+
+		// Either of two ghosts may be the template: across twenty fresh scenes both get cloned.
+		bool[] cloned = new bool[2];
+		for (int i = 0; i < 20; i++) {
+			Engine.Clear();
+			new GameObject("Spawner").AddComponent(script);
+			Body("A", "Enemy", Vector3.zero);
+			Body("B", "Enemy", Vector3.zero);
+			Run(3.1f);
+			cloned[0] |= GameObject.Find("A(Clone)") != null;
+			cloned[1] |= GameObject.Find("B(Clone)") != null;
+		}
+		Assert.Equal(new[] { true, true }, cloned);
 	}
 }

@@ -4,6 +4,9 @@ using Xunit;
 
 public class BuildTests : Scene {
 
+	// Just past each edge of the area.
+	static readonly Vector2[] outside = new[] { new Vector2(-1.2f, -5), new Vector2(20.6f, -5), new Vector2(5, 0.7f), new Vector2(5, -20.7f) };
+
 	readonly Camera camera;
 
 	public BuildTests() {
@@ -47,8 +50,8 @@ public class BuildTests : Scene {
 		BlockPlacement placement = Builder();
 		Tap("r");
 		string printed = Printed(() => {
-			foreach (Vector2 outside in new[] { new Vector2(-1.2f, -5), new Vector2(20.6f, -5), new Vector2(5, 0.7f), new Vector2(5, -20.7f) }) {
-				Point(outside.x, outside.y);
+			foreach (Vector2 point in outside) {
+				Point(point.x, point.y);
 				Tap("mouse 0");
 			}
 		});
@@ -85,12 +88,12 @@ public class BuildTests : Scene {
 		piece.transform.position = new Vector3(10, 0, -10);
 		piece.AddComponent<MouseDrag>().buildCamera = camera;
 		BoxCollider buildMode = new GameObject("BuildMode").AddComponent<BoxCollider>();
-		foreach (Vector2 outside in new[] { new Vector2(-1.2f, -5), new Vector2(20.6f, -5), new Vector2(5, 0.7f), new Vector2(5, -20.7f) }) {
+		foreach (Vector2 point in outside) {
 			Point(4.3f, -7.6f);
 			Engine.Step(1 / 60f);
 			Assert.Equal(new[] { 4f, 0f, -8f }, new[] { piece.transform.position.x, piece.transform.position.y, piece.transform.position.z });
 			Assert.False(Cursor.visible);
-			Point(outside.x, outside.y);
+			Point(point.x, point.y);
 			Engine.Step(1 / 60f);
 			Assert.Equal(new[] { 4f, 0f, -8f }, new[] { piece.transform.position.x, piece.transform.position.y, piece.transform.position.z });
 			Assert.True(Cursor.visible);

@@ -29,7 +29,10 @@ public class Spawn : MonoBehaviour
 			spawnPoint.x = Random.Range(-200, 200);
 			spawnPoint.z = Random.Range(-200, 200);
 			spawnPoint.y = -0.5f;
-			Instantiate(enemies[Random.Range(0,enemies.Length)],spawnPoint,rotation);
+			if(enemies.Length > 0)
+			{
+				Instantiate(enemies[Random.Range(0,enemies.Length)],spawnPoint,rotation);
+			}
 			CancelInvoke();
 	}
 

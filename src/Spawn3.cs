@@ -30,7 +30,10 @@ public class Spawn3 : MonoBehaviour
 			spawnPoint.x = Random.Range(-60, -280);
 			spawnPoint.z = Random.Range(50, 400);
 			spawnPoint.y = -0.5f;
-			Instantiate(enemies[Random.Range(0,enemies.Length)],spawnPoint,rotation);
+			if(enemies.Length > 0)
+			{
+				Instantiate(enemies[Random.Range(0,enemies.Length)],spawnPoint,rotation);
+			}
 			CancelInvoke();
 	}
 

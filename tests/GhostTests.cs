@@ -57,6 +57,14 @@ public class GhostTests : Scene {
 		Run(4);
 		Assert.Equal(full, GameObject.FindGameObjectsWithTag("Enemy").Length);
 
+		// With no ghost left there is none to clone, and spawning goes on once one is back.
+		Engine.Clear();
+		new GameObject("Spawner").AddComponent(script);
+		Run(3.1f);
+		Body("Ghost", "Enemy", Vector3.zero);
+		Run(3.1f);
+		Assert.Equal(2, GameObject.FindGameObjectsWithTag("Enemy").Length);
+
 		// Either of two ghosts may be the template: across twenty fresh scenes both get cloned.
 		bool[] cloned = new bool[2];
 		for (int i = 0; i < 20; i++) {

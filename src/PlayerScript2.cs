@@ -192,11 +192,13 @@ public class PlayerScript2 : MonoBehaviour {
 			GetComponent <Animation> ().Play("Wait");
 			GetComponent <Animation> ().Stop("Walk");
 		}
-		// Runs every frame the button is held, so the sound restarts each frame.
+		// Runs every frame the button is held; the sound starts again only once it has ended.
 		if(Input.GetMouseButton (0)){
 		
 			attack = true;
-			audio.Play();
+			if(!audio.isPlaying){
+				audio.Play();
+			}
 			GetComponent <Animation> ().Play("Attack");
 			GetComponent <Animation> ().Stop("Walk");
 			GetComponent <Animation> ().Stop("Wait");

@@ -138,7 +138,10 @@ public class playerscript : MonoBehaviour
 		if(Input.GetMouseButton(0))
 		{
 			attack = true;
-			audio.Play();
+			if(!audio.isPlaying)
+			{
+				audio.Play();
+			}
 			GetComponent<Animation>().Play("Attack");
 			GetComponent<Animation>().Stop("Walk");
 			GetComponent<Animation>().Stop("Wait");

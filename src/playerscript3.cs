@@ -135,7 +135,10 @@ public class playerscript3 : MonoBehaviour
 		if(Input.GetMouseButton(0))
 		{
 			attack = true;
-			audio.Play();
+			if(!audio.isPlaying)
+			{
+				audio.Play();
+			}
 			GetComponent<Animation>().Play("Attack");
 			GetComponent<Animation>().Stop("Walk");
 			GetComponent<Animation>().Stop("Wait");

@@ -65,6 +65,7 @@ public class HeroTests : Scene {
 		Input.Press("w");
 		Run(0.5f);
 		Assert.Equal(30, hero.transform.position.z, 3);
+		Assert.Equal(0.5, sound.time, 3);
 		Engine.Trigger("OnTriggerStay", reach, enemy);
 		Vector3 sent = enemy.transform.position;
 		Assert.InRange(sent.x, -20, 199);
@@ -81,7 +82,7 @@ public class HeroTests : Scene {
 	public void PlayerScript2KillsEachColouredGhostOnlyInItsDomeAndTheFourthShowsTheHud() {
 		GameObject hero = new GameObject("Sir Truffle");
 		hero.AddComponent<Animation>();
-		hero.AddComponent<AudioSource>();
+		AudioSource sound = hero.AddComponent<AudioSource>();
 		PlayerScript2 player = hero.AddComponent<PlayerScript2>();
 		SphereCollider reach = hero.AddComponent<SphereCollider>();
 		player.HUD = Hidden("HUD");
@@ -124,6 +125,7 @@ public class HeroTests : Scene {
 			Engine.Trigger("OnTriggerExit", domes[i], reach);
 		}
 		Assert.True(player.HUD.activeSelf);
+		Assert.True(sound.time > 0);
 	}
 
 	[Fact]

@@ -80,10 +80,16 @@ namespace UnityEngine {
 
 	public class AudioSource : Behaviour {
 
+		double started;
+
 		public bool isPlaying { get; private set; }
+
+		// Seconds since Play: there is no clip, so it never ends.
+		public float time { get { return isPlaying ? (float)(Time.now - started) : 0; } }
 
 		public void Play() {
 			isPlaying = true;
+			started = Time.now;
 		}
 	}
 

@@ -3,9 +3,9 @@ using UnityEngine;
 public class start : MonoBehaviour 
 {
 	/// <summary>
-	/// Unity calls this Start on scene load too, so this object jumps straight to "Sam Start".
+	/// Loads "Sam Start" when the menu's button calls it.
 	/// </summary>
-	public void Start()
+	public void StartGame()
 	{
 		Application.LoadLevel("Sam Start");
 	}

@@ -121,9 +121,11 @@ public class LevelTests : Scene {
 	}
 
 	[Fact]
-	public void StartLoadsTheTitleAndExitQuits() {
+	public void StartGameLoadsTheTitleOnlyWhenCalledAndExitQuits() {
 		start title = new GameObject("Title").AddComponent<start>();
 		Engine.Step(1 / 60f);
+		Assert.Null(Application.loadedLevelName);
+		title.StartGame();
 		Assert.Equal("Sam Start", Application.loadedLevelName);
 		title.Exit();
 		Assert.True(Application.hasQuit);

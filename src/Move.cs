@@ -65,7 +65,7 @@ public class Move : MonoBehaviour {
 			case state.CHASING:
 			// player is assigned on trigger entry, before this state is set.
 			transform.position = Vector3.MoveTowards(transform.position, player.transform.position, step);
-			transform.LookAt(track);
+			transform.LookAt(player.transform);
 			transform.Rotate(Vector3.up, 50 * Time.deltaTime);
 			break;
 		

@@ -64,7 +64,7 @@ public class Move3 : MonoBehaviour {
 			break;
 			case state.CHASING:
 			transform.position = Vector3.MoveTowards(transform.position, player.transform.position, step);
-			transform.LookAt(track);
+			transform.LookAt(player.transform);
 			transform.Rotate(Vector3.up, 50 * Time.deltaTime);
 			break;
 		

@@ -71,11 +71,11 @@ public class BlockPlacement : MonoBehaviour {
 			// Only cells with x from 0 to 20 and z from -20 to 0 are accepted.
 			if (spawn.x < 0) {
 				print ("Out Of Bounds");
-			} else if (spawn.x > ((20))) {
+			} else if (spawn.x > 20) {
 				print ("Out Of Bounds");
 			} else if (spawn.z > 0) {
 				print ("Out Of Bounds");
-			} else if (spawn.z < ((0 - 20))) {
+			} else if (spawn.z < -20) {
 				print ("Out Of Bounds");
 			} else if (spawn.x == 10 && spawn.z == -10 && spawn.y < 3) {
 				print ("Spawn");

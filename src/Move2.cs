@@ -33,7 +33,7 @@ public class Move2 : MonoBehaviour {
 	void OnTriggerEnter(Collider other){
 		
 		if (other.gameObject.tag == "Player"){
-			myCollider.radius = (1.5f);
+			myCollider.radius = 1.5f;
 			EnemyState = state.CHASING;
 			player = other.gameObject;
 			
@@ -45,7 +45,7 @@ public class Move2 : MonoBehaviour {
 		if (other.gameObject.tag == "Player"){
 			EnemyState = state.MOVING;
 			player = other.gameObject;
-			myCollider.radius = (1.0f);
+			myCollider.radius = 1.0f;
 		}
 	}
 	

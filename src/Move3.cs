@@ -35,7 +35,7 @@ public class Move3 : MonoBehaviour {
 	void OnTriggerEnter(Collider other){
 		
 		if (other.gameObject.name == "Sir Truffle"){
-			myCollider.radius = (0.3f);
+			myCollider.radius = 0.3f;
 			EnemyState = state.CHASING;
 			player = other.gameObject;
 			
@@ -47,7 +47,7 @@ public class Move3 : MonoBehaviour {
 		if (other.gameObject.name == "Sir Truffle"){
 			EnemyState = state.MOVING;
 			player = other.gameObject;
-			myCollider.radius = (0.3f);
+			myCollider.radius = 0.3f;
 		}
 	}
 	
